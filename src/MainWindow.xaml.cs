@@ -286,10 +286,9 @@ namespace iOrder
         {
             if (isRemind)
             {
-                // maxSize is shown to the user in MB and compared against maxSize * 1024. For
-                // example, 500 becomes 512000, so getFolderSize must return the same unit for the
-                // check to match the message.
-                if (DataHelper.getFolderSize(sysFolder) > maxSize*1024)
+                // maxSize is shown to the user in MB, and getFolderSize returns bytes, so the
+                // limit is maxSize * 1024 * 1024.
+                if (DataHelper.getFolderSize(sysFolder) > maxSize*1024*1024)
                 {
                     if (System.Windows.MessageBox.Show("您的个人本地文件夹内容已超过" + maxSize + "MB,您要整理个人文件夹吗？", "个人文件夹整理提醒", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
                     {
@@ -783,8 +782,8 @@ namespace iOrder
         //托盘
         private void notifyIconSet()
         {
-            // This relative path is resolved against the process's current directory.
-            string filePath = "..\\..\\Images\\exe.ico";
+            // The icon lies two folders above the executable's directory, as App_Data does.
+            string filePath = AppDomain.CurrentDomain.BaseDirectory + "..\\..\\Images\\exe.ico";
             notifyIcon.Icon = System.Drawing.Icon.ExtractAssociatedIcon(filePath);
             notifyIcon.Visible = true;
             notifyIcon.Text = "iOrder，让您的生活更简单";
@@ -880,7 +879,7 @@ namespace iOrder
         }
         private void tbFeedback_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://localhost/miner/iOrder/feedback.php");
+            System.Diagnostics.Process.Start(Properties.Settings.Default.iOrderFeedback);
         }
         #endregion
 
@@ -1768,7 +1767,7 @@ namespace iOrder
             saveFileDialog.Filter = "txt|*.txt|rtf|*.rtf|word|.doc|xml|*.xml";
             if (saveFileDialog.ShowDialog() == true)
             {
-                StreamWriter sr = System.IO.File.CreateText(saveFileDialog.FileName);
+                StreamWriter sr = new StreamWriter(saveFileDialog.FileName, false, Encoding.UTF8);
                 sr.Write(tbText.Text);
                 sr.Close();
             }
@@ -1946,7 +1945,7 @@ namespace iOrder
                 // "搜索框" is the prompt text. While it is shown, no filtering happens.
                 if (tbSearch.Text != "搜索框")
                 {
-                    datahelper.FileDatasClone.Clear();
+                    datahelper.FileDatasClone = new ObservableCollection<DataHelper.FileData>();
 
                     selectedFileData = isSelectedFileData();
                     lv.ItemsSource = selectedFileData;

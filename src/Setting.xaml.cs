@@ -428,31 +428,31 @@ namespace iOrder
                 iOrder.isHide = false;
             }
             // The folder tree is created before sysFolder is updated, so the stored folder always
-            // has the iOrder category subfolders. CreateDirectory also creates missing parent
-            // folders. An empty tbFolder gives "\iOrder", which is rooted at the current drive.
-            if (!System.IO.Directory.Exists(tbFolder.Text + @"\iOrder"))
+            // has the category subfolders that createFolder makes. CreateDirectory also creates
+            // missing parent folders.
+            if (!System.IO.Directory.Exists(tbFolder.Text))
             {
-                System.IO.Directory.CreateDirectory(tbFolder.Text + @"\iOrder");
+                System.IO.Directory.CreateDirectory(tbFolder.Text);
             }
-            if (!System.IO.Directory.Exists(tbFolder.Text + @"\iOrder\视频"))
+            if (!System.IO.Directory.Exists(tbFolder.Text + @"\视频"))
             {
-                System.IO.Directory.CreateDirectory(tbFolder.Text + @"\iOrder\视频");
+                System.IO.Directory.CreateDirectory(tbFolder.Text + @"\视频");
             }
-            if (!System.IO.Directory.Exists(tbFolder.Text + @"\iOrder\音乐"))
+            if (!System.IO.Directory.Exists(tbFolder.Text + @"\音乐"))
             {
-                System.IO.Directory.CreateDirectory(tbFolder.Text + @"\iOrder\音乐");
+                System.IO.Directory.CreateDirectory(tbFolder.Text + @"\音乐");
             }
-            if (!System.IO.Directory.Exists(tbFolder.Text + @"\iOrder\图片"))
+            if (!System.IO.Directory.Exists(tbFolder.Text + @"\图片"))
             {
-                System.IO.Directory.CreateDirectory(tbFolder.Text + @"\iOrder\图片");
+                System.IO.Directory.CreateDirectory(tbFolder.Text + @"\图片");
             }
-            if (!System.IO.Directory.Exists(tbFolder.Text + @"\iOrder\文档"))
+            if (!System.IO.Directory.Exists(tbFolder.Text + @"\文档"))
             {
-                System.IO.Directory.CreateDirectory(tbFolder.Text + @"\iOrder\文档");
+                System.IO.Directory.CreateDirectory(tbFolder.Text + @"\文档");
             }
-            if (!System.IO.Directory.Exists(tbFolder.Text + @"\iOrder\其他"))
+            if (!System.IO.Directory.Exists(tbFolder.Text + @"\其他"))
             {
-                System.IO.Directory.CreateDirectory(tbFolder.Text + @"\iOrder\其他");
+                System.IO.Directory.CreateDirectory(tbFolder.Text + @"\其他");
                 
             }
             // Shortcuts are not moved here. The new folder is only recorded.

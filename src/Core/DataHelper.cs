@@ -79,9 +79,10 @@ namespace iOrder.Core
           
             Bitmap bitmap = new Bitmap(fileName.ToLower());
             MemoryStream ms = new MemoryStream();
-            // The bitmap is saved to a PNG memory stream so the WPF converter can read it; the
-            // stream is left at its end position.
+            // The bitmap is saved to a PNG memory stream and rewound so the WPF converter can
+            // read it.
             bitmap.Save(ms, ImageFormat.Png);
+            ms.Position = 0;
             ImageBrush imageBrush = new ImageBrush();
             ImageSourceConverter imageSourceConverter = new ImageSourceConverter();
             return (ImageSource)imageSourceConverter.ConvertFrom(ms);
