@@ -13,6 +13,8 @@ namespace iOrder.Core
     /// </summary>
     public class GetWeatherIcon
     {
+        #region 天气代码
+
         /*
          * 天气现象，下标即国家天气代码 00-31；霾为 53
          */
@@ -23,6 +25,10 @@ namespace iOrder.Core
             "中到大雨", "大到暴雨", "暴雨到大暴雨", "大暴雨到特大暴雨", "小到中雪", "中到大雪", "大到暴雪",
             "浮尘", "扬沙", "强沙尘暴"
         };
+
+        #endregion
+
+        #region getWeatherIcon
 
         [DllImport("gdi32")]
         private static extern bool DeleteObject(IntPtr hObject);
@@ -52,5 +58,7 @@ namespace iOrder.Core
                 DeleteObject(hBitmap);
             }
         }
+
+        #endregion
     }
 }
