@@ -47,7 +47,8 @@ namespace iOrder
         public Keys keyHelp = Keys.H;
         public Keys keySkin = Keys.S;
         public bool isHide = true;
-        public string sysFolder = "D:\\iOrderFolder";
+        // A machine with no D: drive keeps the folder under the user's documents instead.
+        public string sysFolder = Directory.Exists("D:\\") ? "D:\\iOrderFolder" : Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\iOrderFolder";
         public bool isRemind = true;
         public long maxSize = 500;
         public bool isiOrderFile = true;
@@ -244,10 +245,16 @@ namespace iOrder
             {
                 string path = DataHelper.getConfig("background");
                 ImageBrush i = new ImageBrush();
-                // A saved background path that no longer resolves to an image fails here, during
-                // construction.
-                i.ImageSource = new BitmapImage(new Uri(path));
-                Background = i;
+                // A saved background path that no longer resolves to an image leaves the default
+                // background, so the window still opens.
+                try
+                {
+                    i.ImageSource = new BitmapImage(new Uri(path));
+                    Background = i;
+                }
+                catch
+                {
+                }
             }
             if (DataHelper.getConfig("selectImage") != "")
             {
@@ -1764,7 +1771,7 @@ namespace iOrder
         private void bdSave_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             Microsoft.Win32.SaveFileDialog saveFileDialog = new Microsoft.Win32.SaveFileDialog();
-            saveFileDialog.Filter = "txt|*.txt|rtf|*.rtf|word|.doc|xml|*.xml";
+            saveFileDialog.Filter = "txt|*.txt|rtf|*.rtf|word|*.doc|xml|*.xml";
             if (saveFileDialog.ShowDialog() == true)
             {
                 StreamWriter sr = new StreamWriter(saveFileDialog.FileName, false, Encoding.UTF8);
@@ -1777,7 +1784,7 @@ namespace iOrder
         private void bdOpen_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             Microsoft.Win32.OpenFileDialog openFileDialog = new Microsoft.Win32.OpenFileDialog();
-            openFileDialog.Filter = "txt|*.txt|rtf|*.rtf|word|.doc|xml|*.xml";
+            openFileDialog.Filter = "txt|*.txt|rtf|*.rtf|word|*.doc|xml|*.xml";
             if (openFileDialog.ShowDialog() == true)
             {
                 tbText.Text = string.Empty;
@@ -1891,9 +1898,9 @@ namespace iOrder
             if (e.ClickCount == 2)
             {
                 textBlock = sender as TextBlock;
-                // The header row's Uid is "名称". Only the "添加文件" placeholder is excluded here, so
-                // the other categories' placeholder rows are not caught by this check.
-                if (textBlock.Uid != "添加文件" && textBlock.Uid != "名称")
+                // The header row's Uid is "名称", and every placeholder row's Uid starts with "添加"
+                // ("添加视频" to "添加文件"); neither is opened.
+                if (!textBlock.Uid.StartsWith("添加") && textBlock.Uid != "名称")
                 {
                     System.Diagnostics.Process.Start(textBlock.Uid);
                 }

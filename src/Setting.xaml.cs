@@ -30,6 +30,9 @@ namespace iOrder
             this.img_close.MouseLeave += new System.Windows.Input.MouseEventHandler(img_close_MouseLeave);
             this.img_close.MouseEnter += new System.Windows.Input.MouseEventHandler(img_close_MouseEnter);
             this.img_close.MouseDown += new MouseButtonEventHandler(img_close_MouseDown);
+            // Loaded fires only once, so the controls are also reloaded each time the window is
+            // shown again.
+            this.IsVisibleChanged += (sender, e) => { if (this.IsVisible) Window_Loaded(sender, null); };
           }
 
         #region 关闭按钮事件
@@ -49,8 +52,8 @@ namespace iOrder
         {
             if (e.LeftButton == MouseButtonState.Pressed)
             {
-                // The window is hidden rather than closed so the same instance, its pending keys
-                // and its hotkey handlers stay usable.
+                // The window is hidden rather than closed so the same instance and its hotkey
+                // handlers stay usable.
                 this.Hide();
                
             }
@@ -164,7 +167,7 @@ namespace iOrder
          for (int i = 0; i < iorder.datahelper.LVDatas1.Count - 1; i++)
             {
                 // Each list is passed through createLnk one FileName at a time, eighteen lists in
-                // a fixed order.
+                // a fixed order. Count - 1 leaves out the 添加软件 placeholder, which is always last.
                 DataHelper.createLnk(iorder.datahelper.LVDatas1[i].FileName);
             }
             for (int i = 0; i < iorder.datahelper.LVDatas2.Count - 1; i++)
@@ -357,7 +360,7 @@ namespace iOrder
         #endregion
 
         /// <summary>
-        /// Every control is reloaded from MainWindow each time the window loads, so edits left
+        /// Every control is reloaded from MainWindow each time the window is shown, so edits left
         /// unconfirmed in the controls do not carry over.
         /// </summary>
         private void Window_Loaded(object sender, RoutedEventArgs e)
@@ -517,16 +520,15 @@ namespace iOrder
             #endregion
             #region 服务设置
 
-            // isAutoRun follows the checkbox whichever value setAutoRun or deleteAutoRun returns.
+            // isAutoRun records whether the Run value is set: it is true only when setAutoRun
+            // succeeds, and stays true when deleteAutoRun fails for a value that was set.
             if (cbAutoRun.IsChecked == true)
             {
-                setAutoRun();
-                iOrder.isAutoRun = true;
+                iOrder.isAutoRun = setAutoRun();
             }
             else
             {
-                deleteAutoRun();
-                iOrder.isAutoRun = false;
+                iOrder.isAutoRun = !deleteAutoRun() && iOrder.isAutoRun;
             }
             if (rbAutoUpdate.IsChecked == true)
             {
@@ -537,7 +539,7 @@ namespace iOrder
                 iOrder.isAutoUpdate = false;
             }
             #endregion
-            // The window is hidden after saving, so the next Window_Loaded reloads the values just
+            // The window is hidden after saving, and showing it again reloads the values just
             // stored.
             this.Hide();
         }

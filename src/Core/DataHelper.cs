@@ -82,6 +82,8 @@ namespace iOrder.Core
             // The bitmap is saved to a PNG memory stream and rewound so the WPF converter can
             // read it.
             bitmap.Save(ms, ImageFormat.Png);
+            // The bitmap keeps its file open until disposed; the stream stays open for the decoder.
+            bitmap.Dispose();
             ms.Position = 0;
             ImageBrush imageBrush = new ImageBrush();
             ImageSourceConverter imageSourceConverter = new ImageSourceConverter();
@@ -673,9 +675,8 @@ namespace iOrder.Core
             IWshShortcut shortcut = null;
             try
             {
-                // The test is a plain substring match, so any path containing "exe" anywhere takes
-                // this branch; otherwise no shortcut is created.
-                if (filename.ToLower().Contains("exe"))
+                // Only a path ending in .exe gets a shortcut; any other file is skipped.
+                if (filename.ToLower().EndsWith(".exe"))
                 {
                     FileVersionInfo info = FileVersionInfo.GetVersionInfo(filename);
                     lnkname = info.ProductName;

@@ -71,29 +71,33 @@ namespace iOrder.Core
             //获取主键的值
             this.Key = (uint)key;
             //生成注册热键的值
-            this.KeyId = (int)this.Controlkey + ((int)this.Key) * 10;
+            // The modifiers fit in four bits, so a key times 16 plus them gives each pair its own id.
+            this.KeyId = (int)this.Controlkey + ((int)this.Key) * 16;
             #endregion
 
             #region 重复注册有错误提示
-            // A duplicate id only shows a message and does not stop; Hashtable.Add below then
-            // throws ArgumentException for the same key, after RegisterHotKey has already failed
-            // for it.
+            // A duplicate id shows a message and registers nothing, so the existing key and its
+            // handler stay as they are.
             if (KeyPair.ContainsKey(KeyId))
+            {
                 MessageBox.Show("已存在该快捷键！");
+                return;
+            }
             #endregion
 
             //注册热键
             if (!RegisterHotKey(Handle, KeyId, Controlkey, Key))
                 MessageBox.Show("设置快捷键失败！");
             #region 添加热键消息处理
-            // The hook is installed once, on the window of the first registered key, so keys
-            // registered later for other windows are dispatched only if Windows posts to that
-            // first window.
-            if (KeyPair.Count == 0)
+            // Each key's window gets the hook, since Windows posts the message to the window that
+            // registered the key. InstallHotKeyHook removes an earlier copy first, so a window
+            // never runs the handler twice.
+            //消息开始监听
+            if (!InstallHotKeyHook(this))
             {
-                //消息开始监听
-                if (!InstallHotKeyHook(this))
-                    throw (new Exception("HookFailed!"));
+                // The key was registered above, so it is released before the failure is thrown.
+                UnregisterHotKey(Handle, KeyId);
+                throw (new Exception("HookFailed!"));
             }
 
             //添加记录
@@ -120,7 +124,7 @@ namespace iOrder.Core
             //获取主键的值
             this.Key = (uint)key;
             //生成注册热键的值
-            this.KeyId = (int)this.Controlkey + ((int)this.Key) * 10;
+            this.KeyId = (int)this.Controlkey + ((int)this.Key) * 16;
             #endregion
             // The id is rebuilt with the same formula as the constructor, so the same modifiers
             // and key must be passed for the removal to match.
@@ -148,6 +152,7 @@ namespace iOrder.Core
                 return false;
 
             //绑定消息处理过程
+            source.RemoveHook(new HwndSourceHook(HotKeyHook));
             source.AddHook(new HwndSourceHook(HotKeyHook));
             return true;
         }
