@@ -339,7 +339,7 @@ namespace iOrder
             var colorBorders = colorBlocks.Select(textblock => new Border { BorderThickness = new Thickness(5), Child = textblock });
 
 
-            int count1 = 0;
+            int count = 0;
             // colorBlocks is a lazy query, so each foreach builds new TextBlocks and brushes. The
             // brushes in brush share colors with the combo items but are separate instances.
             foreach (var textblock in colorBlocks)
@@ -347,8 +347,8 @@ namespace iOrder
             brush = new Brush[cbForeground.Items.Count];
             foreach (var textblock in colorBlocks)
             {
-                brush[count1] = textblock.Background;
-                count1++;
+                brush[count] = textblock.Background;
+                count++;
             }
 
             //字体及颜色下拉框设置
@@ -621,24 +621,24 @@ namespace iOrder
             // address of the page that is actually parsed.
             string pattern = @"(?<='url':').*?(?=',)";
             string url = "";
-            Match e = Regex.Match(html, pattern);
-            if (e.Success)
+            Match urlMatch = Regex.Match(html, pattern);
+            if (urlMatch.Success)
             {
-                url = e.Groups[0].ToString();
+                url = urlMatch.Groups[0].ToString();
                 html = HttpHelper.getHtml(url, System.Text.Encoding.UTF8);
 
-                string cityPattern = @"(?<=<title>).*?(?=</title>)";
-                string city = "";
-                Match cityMatch = Regex.Match(html, cityPattern);
+                string titlePattern = @"(?<=<title>).*?(?=</title>)";
+                string title = "";
+                Match titleMatch = Regex.Match(html, titlePattern);
 
-                if (cityMatch.Success)
+                if (titleMatch.Success)
                 {
-                    city = cityMatch.Groups[0].ToString();
+                    title = titleMatch.Groups[0].ToString();
                 }
 
                 // The city name is the title text before "天气预报-".
                 string cityRegex = @"\b.*?(?=天气预报-)";
-                Match match = Regex.Match(city, cityRegex);
+                Match match = Regex.Match(title, cityRegex);
                 if (match.Success)
                 {
                     // Fields that fail to match keep their earlier values, because the statics
@@ -651,7 +651,7 @@ namespace iOrder
                 // "10~20".
                 string temp = "(?<=  )\\d.*?(?=  )";
                 string degree = "";
-                Match tempMatch = Regex.Match(city, temp);
+                Match tempMatch = Regex.Match(title, temp);
                 if (tempMatch.Success)
                 {
                     degree = tempMatch.Groups[0].ToString();
@@ -661,10 +661,10 @@ namespace iOrder
                 // The sky description is the first token between double spaces that does not start
                 // with a digit.
                 string info = "(?<=  )[^\\d].*?(?=  )";
-                Match w = Regex.Match(city, info);
-                if (w.Success)
+                Match skyMatch = Regex.Match(title, info);
+                if (skyMatch.Success)
                 {
-                    sky = w.Groups[0].ToString();
+                    sky = skyMatch.Groups[0].ToString();
                 }
             }
         }
@@ -1374,7 +1374,7 @@ namespace iOrder
                         foreach (string s in openFileDialog.FileNames)
                         {
                             string filePath =s;
-                            string FilePatht = DataHelper.getTarget(filePath);
+                            string targetPath = DataHelper.getTarget(filePath);
                             // The extension is the text after the last dot. Shortcuts are deleted
                             // only after getTarget has read their target.
                             if (filePath.Substring(filePath.LastIndexOf(".") + 1, filePath.Length - filePath.LastIndexOf(".") - 1).ToLower() == "lnk" && isDeleteLnk == true)
@@ -1382,7 +1382,7 @@ namespace iOrder
                                 DataHelper.deleteLnk(filePath);
                             }
                             selectedLVData = isSelectedLVData();
-                            if (DataHelper.add(selectedLVData, FilePatht))
+                            if (DataHelper.add(selectedLVData, targetPath))
                             {
                                 //执行动作
                                 DataHelper.move(selectedLVData);
@@ -1489,11 +1489,11 @@ namespace iOrder
             return -1;
         }
 
-        private int getIndex(ObservableCollection<DataHelper.FileData> FileData, string filename)
+        private int getIndex(ObservableCollection<DataHelper.FileData> fileData, string filename)
         {
-            for (int i = 0; i < FileData.Count; i++)
+            for (int i = 0; i < fileData.Count; i++)
             {
-                if (filename == FileData[i].FileName)
+                if (filename == fileData[i].FileName)
                 {
                     return i;
                 }
@@ -1774,9 +1774,9 @@ namespace iOrder
             saveFileDialog.Filter = "txt|*.txt|rtf|*.rtf|word|*.doc|xml|*.xml";
             if (saveFileDialog.ShowDialog() == true)
             {
-                StreamWriter sr = new StreamWriter(saveFileDialog.FileName, false, Encoding.UTF8);
-                sr.Write(tbText.Text);
-                sr.Close();
+                StreamWriter sw = new StreamWriter(saveFileDialog.FileName, false, Encoding.UTF8);
+                sw.Write(tbText.Text);
+                sw.Close();
             }
         }
 
@@ -1858,22 +1858,22 @@ namespace iOrder
                             string filePath = s;
                             // getTarget resolves a shortcut to its target before the file is
                             // copied or listed.
-                            string FilePatht = DataHelper.getTarget(filePath);
+                            string targetPath = DataHelper.getTarget(filePath);
 
                             // When files are kept in the iOrder folder, the file is copied and the
                             // original deleted. The entry then points at the copy under typePath.
                             // If the copy returns "error", the original path is kept.
                             if (isiOrderFile)
                             {
-                                nowPath = DataHelper.copyFile(FilePatht, typePath);
+                                nowPath = DataHelper.copyFile(targetPath, typePath);
                                 if (nowPath!="error")
                                 {
-                                    DataHelper.deleteFile(FilePatht);
-                                    FilePatht = typePath + new FileInfo(FilePatht).Name;
+                                    DataHelper.deleteFile(targetPath);
+                                    targetPath = typePath + new FileInfo(targetPath).Name;
                                 }
                             }
                             selectedFileData = isSelectedFileData();
-                            if (DataHelper.add(selectedFileData, FilePatht, type))
+                            if (DataHelper.add(selectedFileData, targetPath, type))
                             {
                                 //执行动作
                                 DataHelper.move(selectedFileData);
@@ -2099,7 +2099,7 @@ namespace iOrder
 
                 //读取本机iOrderUpdate程序集目录下的Update.xml文件,里面有本机程序的软件版本号
 
-                Version localVerion = null;
+                Version localVersion = null;
                 XmlDocument xmlDoc = new XmlDocument();
 
                 xmlDoc.Load(AppDomain.CurrentDomain.BaseDirectory + @"..\..\..\..\iOrderUpdate\iOrderUpdate\Update.xml");
@@ -2108,12 +2108,12 @@ namespace iOrder
                 {
                     if (xn.Name == "version")
                     {
-                        localVerion = new Version(xn.InnerText);
+                        localVersion = new Version(xn.InnerText);
                     }
                 }
                 //比较版本号， v1比较新，v2也可能比较新，发生在开发期间，back：没有发布新版本
 
-                int b = v1.CompareTo(localVerion);
+                int b = v1.CompareTo(localVersion);
                 if (b > 0)
                 {
                     return true;
@@ -2139,8 +2139,8 @@ namespace iOrder
                 if (isAutoUpdate)
                 {
                     //有新版本时打开自动更新程序
-                    string path3 = AppDomain.CurrentDomain.BaseDirectory + @"..\..\..\..\iOrderUpdate\iOrderAutoUpdate\iOrderAutoUpdate\bin\Release\iOrderAutoUpdate.exe";
-                    System.Diagnostics.Process.Start(path3);
+                    string path = AppDomain.CurrentDomain.BaseDirectory + @"..\..\..\..\iOrderUpdate\iOrderAutoUpdate\iOrderAutoUpdate\bin\Release\iOrderAutoUpdate.exe";
+                    System.Diagnostics.Process.Start(path);
                 }
             }
         }

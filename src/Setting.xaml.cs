@@ -147,8 +147,8 @@ namespace iOrder
             // Any non-digit character, including a minus sign or a decimal point, resets the box
             // to 500. Setting Text raises TextChanged again, but "500" has no non-digit, so the
             // second pass only clears the tooltip. Empty text has no non-digit and is left as is.
-            Match matchUserName = Regex.Match(tbMaxSize.Text, @"\D");
-            if (matchUserName.Success)
+            Match matchNonDigit = Regex.Match(tbMaxSize.Text, @"\D");
+            if (matchNonDigit.Success)
             {
                 this.tbMaxSize.ToolTip = "请输入一个整数";
                 tbMaxSize.Text = "500";
@@ -161,7 +161,7 @@ namespace iOrder
         }
 
 
-        private void reNew()
+        private void createAllLnk()
         {
          MainWindow iorder = (MainWindow)Owner;
          for (int i = 0; i < iorder.datahelper.LVDatas1.Count - 1; i++)
@@ -241,7 +241,7 @@ namespace iOrder
         }
         private void btnCreateLnk_Click(object sender, RoutedEventArgs e)
         {
-            reNew();
+            createAllLnk();
         }
 
         /// <summary>
@@ -260,14 +260,14 @@ namespace iOrder
                 // rights. Any exception, including a missing intermediate key, is turned into
                 // false.
                 Microsoft.Win32.RegistryKey local = Microsoft.Win32.Registry.LocalMachine;
-                Microsoft.Win32.RegistryKey all = local.OpenSubKey("SOFTWARE");
-                Microsoft.Win32.RegistryKey MS = all.OpenSubKey("Microsoft");
-                Microsoft.Win32.RegistryKey win = MS.OpenSubKey("Windows");
-                Microsoft.Win32.RegistryKey path2 = win.OpenSubKey("CurrentVersion");
-                Microsoft.Win32.RegistryKey pathauto = path2.OpenSubKey("Run", true);
+                Microsoft.Win32.RegistryKey software = local.OpenSubKey("SOFTWARE");
+                Microsoft.Win32.RegistryKey microsoft = software.OpenSubKey("Microsoft");
+                Microsoft.Win32.RegistryKey win = microsoft.OpenSubKey("Windows");
+                Microsoft.Win32.RegistryKey currentVersion = win.OpenSubKey("CurrentVersion");
+                Microsoft.Win32.RegistryKey run = currentVersion.OpenSubKey("Run", true);
 
 
-                pathauto.SetValue("iOrder", path);
+                run.SetValue("iOrder", path);
                 return true;
             }
             catch
@@ -284,14 +284,14 @@ namespace iOrder
             try
             {
                 Microsoft.Win32.RegistryKey local = Microsoft.Win32.Registry.LocalMachine;
-                Microsoft.Win32.RegistryKey all = local.OpenSubKey("Software");
-                Microsoft.Win32.RegistryKey msoft = all.OpenSubKey("Microsoft");
-                Microsoft.Win32.RegistryKey win = msoft.OpenSubKey("Windows");
-                Microsoft.Win32.RegistryKey path2 = win.OpenSubKey("CurrentVersion");
-                Microsoft.Win32.RegistryKey pathauto = path2.OpenSubKey("Run", true);
+                Microsoft.Win32.RegistryKey software = local.OpenSubKey("Software");
+                Microsoft.Win32.RegistryKey microsoft = software.OpenSubKey("Microsoft");
+                Microsoft.Win32.RegistryKey win = microsoft.OpenSubKey("Windows");
+                Microsoft.Win32.RegistryKey currentVersion = win.OpenSubKey("CurrentVersion");
+                Microsoft.Win32.RegistryKey run = currentVersion.OpenSubKey("Run", true);
                 // DeleteValue throws when the "iOrder" value does not exist, so unticking autorun
                 // when it was never set returns false.
-                pathauto.DeleteValue("iOrder");
+                run.DeleteValue("iOrder");
                 return true;
             }
             catch

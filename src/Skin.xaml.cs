@@ -53,13 +53,13 @@ namespace iOrder
             Border border = sender as Border;
             Grid g = border.Child as Grid;
             Image image = g.Children[0] as Image;
-            ImageBrush bag = new ImageBrush();
-            bag.ImageSource = image.Source;
+            ImageBrush brush = new ImageBrush();
+            brush.ImageSource = image.Source;
             mw.background = image.Source;
             // The check mark's x:Name, such as "img3", is what identifies the chosen skin to the
             // owner and to Window_Loaded.
             mw.selectImage = (g.Children[3] as Image).Name;
-            this.Owner.Background = bag;
+            this.Owner.Background = brush;
             Image img = g.Children[3] as Image;
             // Hide every check mark first, then show only the clicked one, so exactly one stays
             // marked.

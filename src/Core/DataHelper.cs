@@ -219,9 +219,9 @@ namespace iOrder.Core
             lvData.Move(lvData.Count - 2, lvData.Count - 1);
         }
         //******************Demo******************
-        public static void move(ObservableCollection<FileData> FileData)
+        public static void move(ObservableCollection<FileData> fileData)
         {
-            FileData.Move(FileData.Count - 2, FileData.Count - 1);
+            fileData.Move(fileData.Count - 2, fileData.Count - 1);
         }
         #endregion
 
