@@ -328,12 +328,10 @@ namespace iOrder
         //设置颜色
         private void setColor()
         {
-            Type type = typeof(Colors);
-            var colorNames = type.GetMembers().Cast<MemberInfo>().Where(color =>
+            var colorNames = typeof(Colors).GetMembers().Where(color =>
             color.MemberType == MemberTypes.Property).Select(color => color.Name);
 
-            var colors = colorNames.Select(name => new { name, color = (Color)TypeDescriptor.GetConverter(typeof(Color)).ConvertFromInvariantString(name) })
-                .Select(e => new { e.name, e.color });
+            var colors = colorNames.Select(name => new { name, color = (Color)TypeDescriptor.GetConverter(typeof(Color)).ConvertFromInvariantString(name) });
 
             var colorBlocks = colors.Select(color => new TextBlock { Text = color.name, Background = new SolidColorBrush(color.color) });
             var colorBorders = colorBlocks.Select(textblock => new Border { BorderThickness = new Thickness(5), Child = textblock });
@@ -548,14 +546,14 @@ namespace iOrder
             // Month and day are zero-padded to two digits, so 3 becomes "03".
             if (Convert.ToInt32(month) < 10)
             {
-                month = "0" + month.ToString();
+                month = "0" + month;
             }
             tbMonth.Text = month;
 
             day = System.DateTime.Now.Day.ToString();
             if (Convert.ToInt32(day) < 10)
             {
-                day = "0" + day.ToString();
+                day = "0" + day;
             }
             tbDay.Text = day;
             
@@ -1371,9 +1369,8 @@ namespace iOrder
                     openFileDialog.Multiselect = true;
                     if (openFileDialog.ShowDialog() == true)
                     {
-                        foreach (string s in openFileDialog.FileNames)
+                        foreach (string filePath in openFileDialog.FileNames)
                         {
-                            string filePath =s;
                             string targetPath = DataHelper.getTarget(filePath);
                             // The extension is the text after the last dot. Shortcuts are deleted
                             // only after getTarget has read their target.
@@ -1853,9 +1850,8 @@ namespace iOrder
                     openFileDialog.Multiselect = true;
                     if (openFileDialog.ShowDialog() == true)
                     {
-                        foreach (string s in openFileDialog.FileNames)
+                        foreach (string filePath in openFileDialog.FileNames)
                         {
-                            string filePath = s;
                             // getTarget resolves a shortcut to its target before the file is
                             // copied or listed.
                             string targetPath = DataHelper.getTarget(filePath);
@@ -2064,10 +2060,10 @@ namespace iOrder
                     //公告、url、fontweight、foreground
                     if (xn.Name == "advert")
                     {
-                        string value = ((System.Xml.XmlElement)xn).GetAttribute("value").ToString();
-                        string url = ((System.Xml.XmlElement)xn).GetAttribute("url").ToString();
-                        string fontweight = fontweight = ((System.Xml.XmlElement)xn).GetAttribute("fontweight").ToString();
-                        string foreground = ((System.Xml.XmlElement)xn).GetAttribute("foreground").ToString();
+                        string value = ((System.Xml.XmlElement)xn).GetAttribute("value");
+                        string url = ((System.Xml.XmlElement)xn).GetAttribute("url");
+                        string fontweight = ((System.Xml.XmlElement)xn).GetAttribute("fontweight");
+                        string foreground = ((System.Xml.XmlElement)xn).GetAttribute("foreground");
                         string shortMessage = "";
                         // Notices longer than 12 characters are cut to 12 and followed by "...". A
                         // 20-character notice shows its first 12 characters plus "...". The full
@@ -2113,8 +2109,7 @@ namespace iOrder
                 }
                 //比较版本号， v1比较新，v2也可能比较新，发生在开发期间，back：没有发布新版本
 
-                int b = v1.CompareTo(localVersion);
-                if (b > 0)
+                if (v1.CompareTo(localVersion) > 0)
                 {
                     return true;
                 }

@@ -85,7 +85,6 @@ namespace iOrder.Core
             // The bitmap keeps its file open until disposed; the stream stays open for the decoder.
             bitmap.Dispose();
             ms.Position = 0;
-            ImageBrush imageBrush = new ImageBrush();
             ImageSourceConverter imageSourceConverter = new ImageSourceConverter();
             return (ImageSource)imageSourceConverter.ConvertFrom(ms);
         }
@@ -593,19 +592,19 @@ namespace iOrder.Core
         {
             if (length < 1000)
             {
-                return length + "B".ToString();
+                return length + "B";
             }
             if (length/1024 < 1000)
             {
-                return length/1024 + "KB".ToString();
+                return length/1024 + "KB";
             }
             if (length/1024/1024 < 1000)
             {
-                return length/1024/1024 + "M".ToString();
+                return length/1024/1024 + "M";
             }
             if (length/1024/1024/1024 < 1000)
             {
-                return length/1024/1024/1024 + "G".ToString();
+                return length/1024/1024/1024 + "G";
             }
             // At 1000 G or more the raw byte count is returned with no unit.
             return length.ToString();
