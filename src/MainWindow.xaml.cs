@@ -1089,7 +1089,7 @@ namespace iOrder
 
         #region 点击图片打开exe
         //判断是哪个lvData
-        private ObservableCollection<DataHelper.LVData> isSelectedLVData()
+        private ObservableCollection<DataHelper.LVData> getSelectedLVData()
         {
             if (tabItem1.IsSelected)
             {
@@ -1180,7 +1180,7 @@ namespace iOrder
             }
             return null;
         }
-        private ObservableCollection<DataHelper.FileData> isSelectedFileData()
+        private ObservableCollection<DataHelper.FileData> getSelectedFileData()
         {
             if (tabItem6.IsSelected)
             {
@@ -1378,7 +1378,7 @@ namespace iOrder
                             {
                                 DataHelper.deleteLnk(filePath);
                             }
-                            selectedLVData = isSelectedLVData();
+                            selectedLVData = getSelectedLVData();
                             if (DataHelper.add(selectedLVData, targetPath))
                             {
                                 //执行动作
@@ -1450,7 +1450,7 @@ namespace iOrder
                 else
                 {
                     System.Windows.MessageBox.Show("该软件不存在！");
-                    selectedLVData = isSelectedLVData();
+                    selectedLVData = getSelectedLVData();
                     for (int i = 0; i < selectedLVData.Count; i++)
                     {
                         if (selectedLVData[i].FileName == imgFileName.Uid)
@@ -1506,7 +1506,7 @@ namespace iOrder
             extension = DataHelper.getFileType(uidFileName).ToLower();
             if (extension == "exe")
             {
-                selectedLVData = isSelectedLVData();
+                selectedLVData = getSelectedLVData();
                 int index = getIndex(selectedLVData, uidFileName);
                 // The placeholder at the end is never launched.
                 if (index != selectedLVData.Count - 1)
@@ -1517,7 +1517,7 @@ namespace iOrder
             }
             else
             {
-                selectedFileData = isSelectedFileData();
+                selectedFileData = getSelectedFileData();
                 int index = getIndex(selectedFileData, uidFileName);
                 // Index 0 is the header and Count - 1 is the placeholder; neither is opened.
                 if (index != 0 && index != selectedFileData.Count - 1)
@@ -1533,7 +1533,7 @@ namespace iOrder
             extension = DataHelper.getFileType(uidFileName).ToLower();
             if (extension == "exe")
             {
-                selectedLVData = isSelectedLVData();
+                selectedLVData = getSelectedLVData();
                 int index = getIndex(selectedLVData, uidFileName);
                 if (index != selectedLVData.Count - 1)
                 {
@@ -1545,7 +1545,7 @@ namespace iOrder
             }
             else
             {
-                selectedFileData = isSelectedFileData();
+                selectedFileData = getSelectedFileData();
                 int index = getIndex(selectedFileData, uidFileName);
                 // The list entry is removed whether or not the user agreed to delete the local
                 // file.
@@ -1566,7 +1566,7 @@ namespace iOrder
             extension = DataHelper.getFileType(uidFileName).ToLower();
             if (extension == "exe")
             {
-                selectedLVData = isSelectedLVData();
+                selectedLVData = getSelectedLVData();
                 int index = getIndex(selectedLVData, uidFileName);
                 // Moving up needs index > 0, and the placeholder at Count - 1 never moves. A
                 // missing name gives -1 and fails the index > 0 test.
@@ -1577,7 +1577,7 @@ namespace iOrder
             }
             else
             {
-                selectedFileData = isSelectedFileData();
+                selectedFileData = getSelectedFileData();
                 int index = getIndex(selectedFileData, uidFileName);
                 if (index != 0 && index != selectedFileData.Count - 1)
                 {
@@ -1597,7 +1597,7 @@ namespace iOrder
             extension = DataHelper.getFileType(uidFileName).ToLower();
             if (extension == "exe")
             {
-                selectedLVData = isSelectedLVData();
+                selectedLVData = getSelectedLVData();
                 int index = getIndex(selectedLVData, uidFileName);
                 // Moving down needs index < Count - 2, so nothing is ever swapped below the
                 // placeholder. With 4 items, only indices 0 and 1 can move down.
@@ -1608,7 +1608,7 @@ namespace iOrder
             }
             else
             {
-                selectedFileData = isSelectedFileData();
+                selectedFileData = getSelectedFileData();
                 int index = getIndex(selectedFileData, uidFileName);
                 if (index != 0 && index != selectedFileData.Count - 1)
                 {
@@ -1627,7 +1627,7 @@ namespace iOrder
             extension = DataHelper.getFileType(uidFileName).ToLower();
             if (extension == "exe")
             {
-                selectedLVData = isSelectedLVData();
+                selectedLVData = getSelectedLVData();
                 int index = getIndex(selectedLVData, uidFileName);
                 if (index != selectedLVData.Count - 1)
                 {
@@ -1649,18 +1649,18 @@ namespace iOrder
             ListView lv = selectedListView();
             datahelper.lvDatasSearch.Clear();
             datahelper.FileDatasSearch.Clear();
-            datahelper.lvDatasClone=isSelectedLVData();
-            datahelper.FileDatasClone=isSelectedFileData();
+            datahelper.lvDatasClone=getSelectedLVData();
+            datahelper.FileDatasClone=getSelectedFileData();
             // "全部" restores the full bound collection instead of a filtered copy.
             if (tb.Content.ToString() == "全部")
             {
                 if (lvOrfile == "soft")
                 {
-                    lv.ItemsSource = isSelectedLVData();
+                    lv.ItemsSource = getSelectedLVData();
                 }
                 if (lvOrfile == "file")
                 {
-                    lv.ItemsSource = isSelectedFileData();
+                    lv.ItemsSource = getSelectedFileData();
                 }
                 
                 return;
@@ -1817,7 +1817,7 @@ namespace iOrder
                     {
                         openFileDialog.Filter = "添加视频|*.mp4;*.MP4;*.rmvb;*.RMVB;*.avi;*.AVI;*.mov;*.MOV;*.asf;*.ASF;*.wmv;*.WMV;*.navi;*.NAVI;*.3gp;*.3GP;*.mkv;*.MKV;*.flv;*.FLV";
                         // These subfolder names must match the ones created in createFolder and
-                        // the ones set in isSelectedFileData.
+                        // the ones set in getSelectedFileData.
                         typePath = sysFolder + "\\视频\\";
                         type = "Video";
                     }
@@ -1868,7 +1868,7 @@ namespace iOrder
                                     targetPath = typePath + new FileInfo(targetPath).Name;
                                 }
                             }
-                            selectedFileData = isSelectedFileData();
+                            selectedFileData = getSelectedFileData();
                             if (DataHelper.add(selectedFileData, targetPath, type))
                             {
                                 //执行动作
@@ -1950,7 +1950,7 @@ namespace iOrder
                 {
                     datahelper.FileDatasClone = new ObservableCollection<DataHelper.FileData>();
 
-                    selectedFileData = isSelectedFileData();
+                    selectedFileData = getSelectedFileData();
                     lv.ItemsSource = selectedFileData;
                     if (string.IsNullOrEmpty(tbSearch.Text))
                     {
@@ -2012,10 +2012,10 @@ namespace iOrder
                 System.Windows.Forms.FolderBrowserDialog fbd = new System.Windows.Forms.FolderBrowserDialog();
                 if (fbd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    // isSelectedFileData also sets the type field to the subfolder path segment,
+                    // getSelectedFileData also sets the type field to the subfolder path segment,
                     // such as "\\视频\\". copyFolder below depends on that, so this call must come
                     // first.
-                    selectedFileData = isSelectedFileData();
+                    selectedFileData = getSelectedFileData();
 
                     folderPath = fbd.SelectedPath;
 
