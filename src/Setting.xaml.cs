@@ -30,8 +30,8 @@ namespace iOrder
             this.img_close.MouseLeave += new System.Windows.Input.MouseEventHandler(img_close_MouseLeave);
             this.img_close.MouseEnter += new System.Windows.Input.MouseEventHandler(img_close_MouseEnter);
             this.img_close.MouseDown += new MouseButtonEventHandler(img_close_MouseDown);
-            // Loaded fires only once, so the controls are also reloaded each time the window is
-            // shown again.
+            // Loaded fires only once, so the controls are loaded each time the window is shown,
+            // the first time included.
             this.IsVisibleChanged += (sender, e) => { if (this.IsVisible) Window_Loaded(sender, null); };
           }
 
